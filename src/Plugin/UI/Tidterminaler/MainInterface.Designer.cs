@@ -152,7 +152,7 @@ namespace Plugin.UI.Tidterminaler
             this.konfigurationUserControl.Size = new System.Drawing.Size(620, 220);
             this.konfigurationUserControl.TabIndex = 1;
             this.konfigurationUserControl.SparaKonfiguration += new Plugin.UI.Tidterminaler.TidterminalskonfigurationControl.SparaKonfigurationDelegate(this.konfigurationUserControl_SparaKonfiguration);
-            this.konfigurationUserControl.RedigeraGrupper += new Plugin.UI.Tidterminaler.TidterminalskonfigurationControl.RedigeraGrupperClickDelegate(this.buttonRefresh_Click);
+            this.konfigurationUserControl.RedigeraGrupper += new Plugin.UI.Tidterminaler.TidterminalskonfigurationControl.RedigeraGrupperClickDelegate(this.konfigurationUserControl_RedigeraGrupper);
             this.konfigurationUserControl.RaderaTidterminal += new Plugin.UI.Tidterminaler.TidterminalskonfigurationControl.RaderaTidterminalDelegate(this.konfigurationUserControl_RaderaTidterminal);
             // 
             // MainInterface

@@ -341,6 +341,26 @@ namespace Plugin.UI.Tidterminaler
         }
 
 
+        /// <summary>
+        /// Opens the group editor and returns the groups read again afterwards, or null when no
+        /// connection could be created.
+        /// </summary>
+        private List<Plugin.UI.Tidterminaler.BO.Tidterminalsgrupp> konfigurationUserControl_RedigeraGrupper()
+        {
+            T.FoTidterminalKonfiguration FoTidterminalKonfiguration = TillhandhållFoTidterminalKonfiguration();
+            if (FoTidterminalKonfiguration == null)
+            {
+                return null;
+            }
+
+            using (GrupperForm grupperForm = new GrupperForm(TidterminalDataAccess.LoadGroups(FoTidterminalKonfiguration), m_OwnerPlugin.Alias))
+            {
+                grupperForm.ShowDialog(this);
+            }
+
+            return TidterminalDataAccess.LoadGroups(FoTidterminalKonfiguration);
+        }
+
         private void MainInterface_Load(Object PSender, EventArgs PE)
         {
         }
