@@ -49,6 +49,7 @@ namespace Cydemex.CydemexPS.Tidterminal.TidterminalServer
         {
             DataSet ds = new DataSet();
             ds.ReadXml(dataFil, XmlReadMode.ReadSchema);
+            ds.AcceptChanges();
             return ds;
         }
 
