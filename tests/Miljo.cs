@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,15 +27,7 @@ namespace Tidterminaler.Tests
 
         public Miljo(int? alias = TerminalAlias)
         {
-            string mapp = Path.Combine(Path.GetTempPath(), "tidterminaler-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(mapp);
-            foreach (string fil in new[] { "CydemexServerSettings.xml", "Tidterminaler.xml" })
-            {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fil), Path.Combine(mapp, fil));
-            }
-            DataFil = Path.Combine(mapp, "Tidterminaler.xml");
-            RemotingSettings.SettingsFil = Path.Combine(mapp, "CydemexServerSettings.xml");
-
+            DataFil = KopieraData();
             Vard = new Vard();
             Vard.Show();
             if (alias != null)
@@ -43,6 +36,32 @@ namespace Tidterminaler.Tests
             }
             Vard.VisaPlugin();
             Pumpa();
+        }
+
+        /// <summary>
+        /// Copies the stand-in's settings and data to a new folder and points the settings there;
+        /// returns the data file.
+        /// </summary>
+        public static string KopieraData()
+        {
+            string mapp = Path.Combine(Path.GetTempPath(), "tidterminaler-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(mapp);
+            foreach (string fil in new[] { "CydemexServerSettings.xml", "Tidterminaler.xml" })
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fil), Path.Combine(mapp, fil));
+            }
+            RemotingSettings.SettingsFil = Path.Combine(mapp, "CydemexServerSettings.xml");
+            return Path.Combine(mapp, "Tidterminaler.xml");
+        }
+
+        /// <summary>
+        /// The stored data as it is in the file now.
+        /// </summary>
+        public DataSet Lager()
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(DataFil, XmlReadMode.ReadSchema);
+            return ds;
         }
 
         public MainInterface Fonster
@@ -91,7 +110,7 @@ namespace Tidterminaler.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                 {
                     texter.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.Controls.OfType<Button>().First(b => b.DialogResult == svar).PerformClick();
+                    f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == svar.ToString()).PerformClick();
                 }
             };
             timer.Start();
