@@ -171,7 +171,7 @@ namespace Tidterminaler.Tests
                 m.Lista.Items[2].Selected = true;
                 Miljo.Pumpa();
 
-                Assert.Empty(Miljo.Svara(DialogResult.No, () => m.Hitta<Button>("buttonRadera").PerformClick()).Skip(1));
+                Assert.Single(Miljo.Svara(DialogResult.No, () => m.Hitta<Button>("buttonRadera").PerformClick()));
                 Assert.Equal(3, m.Lista.Items.Count);
 
                 Assert.Single(Miljo.Svara(DialogResult.Yes, () => m.Hitta<Button>("buttonRadera").PerformClick()));
