@@ -229,7 +229,8 @@ namespace Plugin.UI.Tidterminaler
         #region Private methods
 
         /// <summary>
-        /// Checks, in order: an activation is chosen, a user is chosen, and a cache TTL is chosen.
+        /// Checks, in order: an activation is chosen, a user is chosen unless the terminal waits for
+        /// approval, and a cache TTL is chosen.
         /// It shows a message and stops at the first failure.
         /// </summary>
         private bool Validera()
@@ -241,9 +242,11 @@ namespace Plugin.UI.Tidterminaler
             }
             if (this.comboAnvandare.SelectedIndex < 1 || (this.comboAnvandare.SelectedIndex == 0 && this.comboAnvandare.SelectedText == ""))
             {
-                if (this.comboAktivering.SelectedItem != new ActivationStateItem(Tidterminalskonfiguration.AktiveringsState.VantarPaGodkannande))
+                if ((this.comboAktivering.SelectedItem as ActivationStateItem).State != Tidterminalskonfiguration.AktiveringsState.VantarPaGodkannande)
+                {
                     System.Windows.Forms.MessageBox.Show("Du måste välja en användare om du valt att aktivera tidterminalen.", "Cydemex PS Systemhantering", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                return false;
+                    return false;
+                }
             }
             if (this.cb_CacheTTL.SelectedItem == null)
             {
