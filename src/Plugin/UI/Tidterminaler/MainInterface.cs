@@ -501,6 +501,12 @@ namespace Plugin.UI.Tidterminaler
             }
 
             TidterminalDataAccess.RemoveUnapprovedTerminals(FoTidterminalKonfiguration);
+
+            // The editor may hold a terminal that is gone, so it is cleared before the list reloads.
+            konfigurationUserControl.ResetOnUiThread();
+            konfigurationUserControl.Enabled = false;
+
+            UppdateraListaOchValjForsta();
         }
 
         #endregion
