@@ -143,6 +143,14 @@ namespace Tidterminaler.Tests
                 Assert.Equal("Offline, tillåt ej registreringar", m.Rader[0][2]);
                 Assert.Equal("30 minuter", m.Hitta<ComboBox>("cb_CacheTTL").Text);
                 Assert.False(m.Hitta<Button>("buttonSpara").Enabled);
+
+                // A terminal that waits for approval is saved without a user.
+                m.Lista.Items[0].Selected = false;
+                m.Lista.Items[1].Selected = true;
+                Miljo.Pumpa();
+                m.Hitta<ComboBox>("cb_CacheTTL").SelectedIndex = 1;
+                Assert.Empty(Miljo.Svara(DialogResult.OK, () => m.Hitta<Button>("buttonSpara").PerformClick()));
+                Assert.Equal(3600, Konfiguration(m.Lager(), 2)["CACHE_TTL_SEC"]);
             }
         }
 
@@ -215,11 +223,15 @@ namespace Tidterminaler.Tests
         {
             using (Miljo m = new Miljo())
             {
+                m.Lista.Items[0].Selected = false;
+                m.Lista.Items[1].Selected = true;
+                Miljo.Pumpa();
                 ((ToolStripMenuItem)m.Lista.ContextMenuStrip.Items[0]).DropDownItems["ejGodkändaToolStripMenuItem"].PerformClick();
 
                 Assert.Equal(new[] { 1, 3 }, m.Lager().Tables["TIDTERMINAL"].Rows.Cast<DataRow>().Select(r => (int)r["LOP_NR_TIDTERMINAL"]));
-                m.Hitta<Button>("buttonRefresh").PerformClick();
+                // The list and the editor are reloaded at once.
                 Assert.Equal(new[] { "KASSA-01", "VERKSTAD-03" }, m.Rader.Select(r => r[0]));
+                Assert.Equal("KASSA-01", m.Hitta<TextBox>("textDatornamn").Text);
             }
         }
 
