@@ -283,10 +283,20 @@ namespace Plugin.UI.Tidterminaler
                 grupp = listGrupper.SelectedItem as  Tidterminalsgrupp;
             }
 
+            string tidigareNamn = grupp.Namn;
 			grupp.Namn = textNamn.Text.Trim();
 
-            // Called before the list is updated; an exception here leaves the list unchanged.
-            SparaTidterminalsgrupp(grupp);
+            // Called before the list is updated; an exception here leaves the list and the group's
+            // name unchanged.
+            try
+            {
+                SparaTidterminalsgrupp(grupp);
+            }
+            catch
+            {
+                grupp.Namn = tidigareNamn;
+                throw;
+            }
 
             if (listGrupper.SelectedIndex < 0)
             {
