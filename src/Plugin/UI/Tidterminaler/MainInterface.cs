@@ -45,7 +45,7 @@ namespace Plugin.UI.Tidterminaler
         #region Funktioner
         #region Eventhandlers
         /// <summary>
-        /// The error panel exists only from Shown onward. VisaFelmeddelande and SkyggaFelmeddelande
+        /// The error panel exists only from Shown onward. VisaFelmeddelande and DöljFelmeddelande
         /// use it, so data is loaded only after it has been added.
         /// </summary>
         private void MainInterface_Shown(Object PSender, EventArgs PE)
@@ -55,23 +55,23 @@ namespace Plugin.UI.Tidterminaler
             m_ErrorMessage.Dock = DockStyle.Fill;
             this.Controls.Add(m_ErrorMessage);
             // The panel fills the form and is kept behind the other controls. VisaFelmeddelande
-            // brings it to the front to show an error, and SkyggaFelmeddelande sends it back.
+            // brings it to the front to show an error, and DöljFelmeddelande sends it back.
             m_ErrorMessage.SendToBack();
 
             // Ladda i data
             UppdateraListaOchValjForsta();
 
             // Lägg till event handlers som ska informeras om ändringar registreras
-            m_OwnerPlugin.AliasChanged += new Main.AliasChangedDelegate(this.VädjaAliasChanged);
+            m_OwnerPlugin.AliasChanged += new Main.AliasChangedDelegate(this.m_OwnerPlugin_AliasChanged);
         }
 
         /// <summary>
         /// Clears the editor and disables refresh before reloading. If the new alias fails to load,
         /// no settings from the previous alias stay editable.
         /// </summary>
-        private void VädjaAliasChanged()
+        private void m_OwnerPlugin_AliasChanged()
         {
-            this.SkyggaFelmeddelande();
+            this.DöljFelmeddelande();
             konfigurationUserControl.ResetOnUiThread();
             konfigurationUserControl.Enabled = false;
             buttonRefresh.Enabled = false;
@@ -252,14 +252,14 @@ namespace Plugin.UI.Tidterminaler
         private void MainInterface_FormClosing(Object PSender, FormClosingEventArgs PE)
         { 
             // Släpp event handler som informeras om ändringar registreras
-            m_OwnerPlugin.AliasChanged -= new Main.AliasChangedDelegate(VädjaAliasChanged);
+            m_OwnerPlugin.AliasChanged -= new Main.AliasChangedDelegate(m_OwnerPlugin_AliasChanged);
         }
 
         private void listViewTidterminaler_MouseDoubleClick(Object sender, MouseEventArgs e)
         {
         }
 
-        private void listViewTidterminaler_SelectedIndexChanged(Object PPSender, EventArgs PE)
+        private void listViewTidterminaler_SelectedIndexChanged(Object PSender, EventArgs PE)
         {
             // Kontrollera att det endast finns en vald rad
             if (listViewTidterminaler.SelectedItems.Count != 1)
@@ -373,7 +373,7 @@ namespace Plugin.UI.Tidterminaler
             m_ErrorMessage.BringToFront();
         }
 
-        private void SkyggaFelmeddelande()
+        private void DöljFelmeddelande()
         {
             if (m_ErrorMessage.Created)
             {
@@ -429,7 +429,7 @@ namespace Plugin.UI.Tidterminaler
 
         #region "Menyval: Radera"
 
-        private void konfigurationUserControl_RaderaTidterminal(Tidterminal TPTidterminal)
+        private void konfigurationUserControl_RaderaTidterminal(Tidterminal PTidterminal)
         {
             Cydemex.CydemexPS.Tidterminal.TidterminalServer.FoTidterminalKonfiguration FoTidterminalKonfiguration = TillhandhållFoTidterminalKonfiguration();
             if (FoTidterminalKonfiguration == null)
@@ -438,7 +438,7 @@ namespace Plugin.UI.Tidterminaler
             }
 
             // Ta bort tidterminalen från databasen
-            RaderaTidterminal(FoTidterminalKonfiguration, TPTidterminal.LopNrTidterminal);
+            RaderaTidterminal(FoTidterminalKonfiguration, PTidterminal.LopNrTidterminal);
 
             // The editor is reset before the list reloads, because the reload selects a row that
             // may load a different terminal.
