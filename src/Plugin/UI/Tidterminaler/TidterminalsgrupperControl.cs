@@ -29,7 +29,7 @@ namespace Plugin.UI.Tidterminaler
 		/// Set while the code itself writes textNamn, so TextChanged does not mark the group as
 		/// changed.
 		/// </summary>
-		private bool _ignoreraIndexChanged;
+		private bool _ignoreraTextChanged;
 
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Button buttonNy;
@@ -120,7 +120,7 @@ namespace Plugin.UI.Tidterminaler
 			try
 			{
 				_andrad			= false;
-				_ignoreraIndexChanged	= true;
+				_ignoreraTextChanged	= true;
 
                 Tidterminalsgrupp grupp = listGrupper.SelectedItem as Tidterminalsgrupp;
 
@@ -146,7 +146,7 @@ namespace Plugin.UI.Tidterminaler
 			finally
 			{
 				// Reset in finally so a failure here cannot leave TextChanged permanently ignored.
-				_ignoreraIndexChanged = false;
+				_ignoreraTextChanged = false;
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace Plugin.UI.Tidterminaler
 		{
 			try
 			{
-				_ignoreraIndexChanged = true;
+				_ignoreraTextChanged = true;
 
                 Tidterminalsgrupp grupp = listGrupper.SelectedItem as  Tidterminalsgrupp;
 
@@ -204,7 +204,7 @@ namespace Plugin.UI.Tidterminaler
 			}
 			finally
 			{
-				_ignoreraIndexChanged	= false;
+				_ignoreraTextChanged	= false;
 			}
 		}
 
@@ -318,7 +318,7 @@ namespace Plugin.UI.Tidterminaler
 
         private void textNamn_TextChanged(object sender, EventArgs e)
         {
-            if (_ignoreraIndexChanged)
+            if (_ignoreraTextChanged)
                 return;
 
             // A new group is edited with the list disabled and _andrad already set, so only

@@ -116,9 +116,9 @@ namespace Plugin.UI.Tidterminaler
 
             #endregion
             
-            SetVerde();
-            // Setting the values in SetVerde fires the change handlers, which enable Save and
-            // Cancel. Disabling them here must come after SetVerde, or a freshly loaded terminal
+            SetVarden();
+            // Setting the values in SetVarden fires the change handlers, which enable Save and
+            // Cancel. Disabling them here must come after SetVarden, or a freshly loaded terminal
             // would look edited.
             SetButtons(false);
         }
@@ -130,7 +130,7 @@ namespace Plugin.UI.Tidterminaler
             this.Invoke(new Action(Reset));
         }
 
-        private void SetVerde()
+        private void SetVarden()
         {
             this.textDatornamn.Text = this.vald_tidterminal.Datornamn;
             this.textDatorkod.Text = this.vald_tidterminal.Datorkod;
@@ -339,9 +339,9 @@ namespace Plugin.UI.Tidterminaler
         private void buttonAvbryt_Click(object sender, EventArgs e)
         {
             // Only Save writes into vald_konfiguration. Reapplying it therefore restores the last
-            // saved or loaded state, and SetButtons(false) must follow because SetVerde re-enables
+            // saved or loaded state, and SetButtons(false) must follow because SetVarden re-enables
             // the buttons.
-            this.SetVerde();
+            this.SetVarden();
             SetButtons(false);
         }
 
