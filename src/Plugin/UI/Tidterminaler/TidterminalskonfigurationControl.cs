@@ -173,7 +173,7 @@ namespace Plugin.UI.Tidterminaler
             Tidterminalsgrupp ag_selectedGrupp = this.grupper.Where(g => g.LopNrGrupp == (this.vald_tidterminal.LopNrTidterminalsGrupp)).SingleOrDefault();
             this.comboGrupper.SelectedItem = ag_selectedGrupp;
 
-            if (this.vald_konfiguration.CacheTTL != null && this.vald_konfiguration.CacheTTL != null)
+            if (this.vald_konfiguration.CacheTTL != null)
             {
                 // When no entry matches the stored TTL, no entry gets selected here. Validation
                 // then requires a choice before saving.
@@ -192,7 +192,7 @@ namespace Plugin.UI.Tidterminaler
                 this.cb_CacheTTL.SelectedIndex = -1;
             }
 
-            if (this.vald_konfiguration.CacheStartTime != null && this.vald_konfiguration.CacheStartTime != null)
+            if (this.vald_konfiguration.CacheStartTime != null)
             {
                 // The picker holds a DateTime, but the setting is a time of day stored as a
                 // TimeSpan. It is anchored to the picker's minimum date so that Save can read it
@@ -209,7 +209,7 @@ namespace Plugin.UI.Tidterminaler
                 this.timeCacheStart.Checked = false;
             }
 
-            if (this.vald_konfiguration.UpdateTime != null && this.vald_konfiguration.UpdateTime != null)
+            if (this.vald_konfiguration.UpdateTime != null)
             {
                 // Same round trip as the cache start time: TotalSeconds from the minimum date,
                 // read back through TimeOfDay on save.
@@ -291,7 +291,7 @@ namespace Plugin.UI.Tidterminaler
             // None of the listed entries is zero, so in practice this branch stores null only when
             // nothing is selected.
             if (this.cb_CacheTTL.SelectedItem == null ||
-                ((KeyValuePair<string, TimeSpan>)this.cb_CacheTTL.SelectedItem).Value.Equals(new TimeSpan(0)))
+                ((KeyValuePair<string, TimeSpan>)this.cb_CacheTTL.SelectedItem).Value.Equals(TimeSpan.Zero))
             {
                 this.vald_konfiguration.CacheTTL = null;
             }
@@ -348,8 +348,7 @@ namespace Plugin.UI.Tidterminaler
         private void TidterminalskonfigurationControl_Load(object sender, EventArgs e)
         {
             // The name must match the embedded resource exactly, including namespace and folder.
-            Bitmap bm = Image.FromStream(this.GetType().Assembly.GetManifestResourceStream("Plugin.UI.Tidterminaler.Resources.icon_tooltip2.gif")) as Bitmap;
-            this.pnlInfoComboTema.BackgroundImage = bm;
+            this.pnlInfoComboTema.BackgroundImage = Image.FromStream(this.GetType().Assembly.GetManifestResourceStream("Plugin.UI.Tidterminaler.Resources.icon_tooltip2.gif"));
         }
 
         private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
