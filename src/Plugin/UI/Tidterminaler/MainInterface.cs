@@ -124,8 +124,6 @@ namespace Plugin.UI.Tidterminaler
 
             Plugin.Alias.Alias aliasUserControl = m_OwnerPlugin.Alias;
             ECD valtAlias = aliasUserControl.SelectedConnection;
-            var tidterminalInställningar = valtAlias.TidterminalSettings;
-            var auth = tidterminalInställningar.Authentication;
 
 
             // Hämta aliasets ID 
@@ -154,10 +152,9 @@ namespace Plugin.UI.Tidterminaler
             T.FoTidterminalKonfiguration foTidterminalKonfigurationInstans = null;
             try
             {
-                Guid tidterminalAliasID = valtAliasID;
                 ESV cv = new ESV("*", "*", SOG.ReadCydemexServerVersion(), ES.DelSystem.Gemensam);
                 AffinityOption ao = AffinityOption.Session;
-                Login login = Server.Create<T.TidterminalServerConnector, Login>(tidterminalAliasID, cv, ao, Guid.Empty.ToString());
+                Login login = Server.Create<T.TidterminalServerConnector, Login>(valtAliasID, cv, ao, Guid.Empty.ToString());
 
                 login.Login(valtAliasID, "<password>", valtAlias.TidterminalSettings.Authentication.User, TS.Tidterminal);
 
@@ -179,7 +176,6 @@ namespace Plugin.UI.Tidterminaler
             int aktivering = Convert.ToInt32(konfigurationsRad["AKTIVERING"]);
             DateTime senastCacheInläst = Convert.ToDateTime(konfigurationsRad["SENASTCACHE"]);
             DateTime senastInstallation = Convert.ToDateTime(konfigurationsRad["SENASTINSTALLATION"]);
-            Convert.ToDateTime(konfigurationsRad["PINGTID"]);
             DateTime senastPing = Convert.ToDateTime(konfigurationsRad["PINGTIDGRUPP"]);
             DateTime nuTid = Convert.ToDateTime(konfigurationsRad["TID"]);
 
@@ -323,9 +319,7 @@ namespace Plugin.UI.Tidterminaler
             {
                 if (Convert.ToInt32(valdRad.Tag) == terminalskonfiguration.LopNrTidterminal)
                 {
-                    // Index 2 is the Aktivering column (name, code, activation). Changing the
-                    // column order in the designer changes this index.
-                    valdRad.SubItems[2].Text = Plugin.UI.Tidterminaler.BO.Tidterminalskonfiguration.GetAktiveringStrang(terminalskonfiguration.Aktivering);
+                    valdRad.SubItems[columnHeaderAktivering.Index].Text = Plugin.UI.Tidterminaler.BO.Tidterminalskonfiguration.GetAktiveringStrang(terminalskonfiguration.Aktivering);
                 }
             }
             // Reloads from the database after saving, so the editor shows the stored settings and
