@@ -37,9 +37,7 @@ internal class TidterminalDataAccess
 
 			DataRow rad = ds.Tables[0].Rows[0];
 
-			Tidterminal te = null;
-
-			te = new Tidterminal();
+			Tidterminal te = new Tidterminal();
 			te.LopNrTidterminal = Convert.ToInt32(rad["LOP_NR_TIDTERMINAL"]);
 
 			// A null group column means the terminal belongs to no group, so the property stays
@@ -101,8 +99,7 @@ internal class TidterminalDataAccess
 
 			DataRow rad = dsKonf.Tables[0].Rows[0];
 
-			BO.Tidterminalskonfiguration konf = null;
-			konf = new BO.Tidterminalskonfiguration();
+			BO.Tidterminalskonfiguration konf = new BO.Tidterminalskonfiguration();
 			
 			konf.LopNrKonfiguration = Convert.ToInt32(rad["LOP_NR_TIDTERMINALSKONFIGURATION"]);
 			konf.LopNrTidterminal = Convert.ToInt32(rad["LOP_NR_TIDTERMINAL"]);
@@ -252,9 +249,7 @@ internal class TidterminalDataAccess
 			rad["VISA_VALKOMSTSIDA"] = konfiguration.VisaValkomstsida;
 			rad["FILTRERA_NOLLOR_KONTERING"] = konfiguration.FiltreraNollorKontering;
 
-			DataSet sparaRes = server.SparaKonfiguration(konfDs);
-
-			return sparaRes;
+			return server.SparaKonfiguration(konfDs);
 		}
 		catch (Exception ex)
 		{

@@ -56,9 +56,7 @@ namespace Plugin.UI.Tidterminaler
 		{
             // Returning false makes the control show its "terminals attached" message and keep the
             // group.
-            bool tabort = false;
-
-            return tabort;
+            return false;
 		}
 		#endregion
 
