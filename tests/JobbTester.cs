@@ -95,9 +95,7 @@ namespace Tidterminaler.Tests
                 Assert.Equal(new[] { "", "Lunch", "Tjänsteresa", "Läkarbesök" }, m.Hitta<ComboBox>("comboCustomIN").Items.Cast<object>().Select(o => o.ToString()));
                 Assert.Equal("Tjänsteresa", m.Hitta<ComboBox>("comboCustomUT").Text);
 
-                m.Lista.Items[0].Selected = false;
-                m.Lista.Items[2].Selected = true;
-                Miljo.Pumpa();
+                m.Valj(2);
 
                 Assert.Equal("VERKSTAD-03", m.Hitta<TextBox>("textDatornamn").Text);
                 Assert.Equal("V03", m.Hitta<TextBox>("textDatorkod").Text);
@@ -145,9 +143,7 @@ namespace Tidterminaler.Tests
                 Assert.False(m.Hitta<Button>("buttonSpara").Enabled);
 
                 // A terminal that waits for approval is saved without a user.
-                m.Lista.Items[0].Selected = false;
-                m.Lista.Items[1].Selected = true;
-                Miljo.Pumpa();
+                m.Valj(1);
                 m.Hitta<ComboBox>("cb_CacheTTL").SelectedIndex = 1;
                 Assert.Empty(Miljo.Svara(DialogResult.OK, () => m.Hitta<Button>("buttonSpara").PerformClick()));
                 Assert.Equal(3600, Konfiguration(m.Lager(), 2)["CACHE_TTL_SEC"]);
@@ -175,9 +171,7 @@ namespace Tidterminaler.Tests
         {
             using (Miljo m = new Miljo())
             {
-                m.Lista.Items[0].Selected = false;
-                m.Lista.Items[2].Selected = true;
-                Miljo.Pumpa();
+                m.Valj(2);
 
                 Assert.Single(Miljo.Svara(DialogResult.No, () => m.Hitta<Button>("buttonRadera").PerformClick()));
                 Assert.Equal(3, m.Lista.Items.Count);
@@ -223,9 +217,7 @@ namespace Tidterminaler.Tests
         {
             using (Miljo m = new Miljo())
             {
-                m.Lista.Items[0].Selected = false;
-                m.Lista.Items[1].Selected = true;
-                Miljo.Pumpa();
+                m.Valj(1);
                 ((ToolStripMenuItem)m.Lista.ContextMenuStrip.Items[0]).DropDownItems["ejGodkändaToolStripMenuItem"].PerformClick();
 
                 Assert.Equal(new[] { 1, 3 }, m.Lager().Tables["TIDTERMINAL"].Rows.Cast<DataRow>().Select(r => (int)r["LOP_NR_TIDTERMINAL"]));

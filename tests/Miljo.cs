@@ -90,6 +90,16 @@ namespace Tidterminaler.Tests
             get { return Lista.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray(); }
         }
 
+        /// <summary>
+        /// Selects the given row in place of the first, as a click on it does, and lets the editor load it.
+        /// </summary>
+        public void Valj(int rad)
+        {
+            Lista.Items[0].Selected = false;
+            Lista.Items[rad].Selected = true;
+            Pumpa();
+        }
+
         public static void Pumpa()
         {
             for (int i = 0; i < 5; i++)
